@@ -41,8 +41,7 @@ namespace ZalleDor.Tests
             Assert.False(WatchList.SearchWatchListBool("K1ABC"));
             Assert.Equal("Second", WatchList.SearchWatchList("W0XYZ"));
 
-            MakeFolders();
-            Directory.Delete(Path.Combine(MainWorker.userPathSettings, "..", "ACLog"));
+            MainWorker.userPathSettings = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "MN-QSO-Party-OutOfState");
             WatchList.OpenWatchListFile();
             Assert.Equal("Second", WatchList.SearchWatchList("W0XYZ"));
 
