@@ -9,8 +9,7 @@ namespace ZalleDor
         /// </summary>
         public static bool CheckIfInList(string call)
         {
-            bool flag = false;
-            return flag;
+            return false;
         }
     }
 }
